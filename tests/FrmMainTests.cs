@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
 using Xunit;
@@ -43,6 +44,13 @@ namespace 流星联机平台.Tests
             return (T)Form.Controls.Find(name, true)[0];
         }
 
+        private static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        }
+
+        private static readonly MouseEventArgs Move = new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0);
+
         [Fact]
         public void LoadUnpacksHookLibrariesAndShowsResolution()
         {
@@ -52,6 +60,17 @@ namespace 流星联机平台.Tests
             Assert.Equal((byte[])rm.GetObject("NetHookCore"), File.ReadAllBytes(Path.Combine(GameDir, "NetHookCore.dll")));
             Assert.Equal((byte[])rm.GetObject("NetHookLoader"), File.ReadAllBytes(Path.Combine(GameDir, "NetHookLoader.dll")));
             Assert.Equal("1280x720", Find<ComboBox>("CB_Resolution").Text);
+        }
+
+        [Fact]
+        public void FormHoverShowsMoveCursor()
+        {
+            ShowForm(Config(1280, 720));
+
+            Raise(Form, "OnMouseMove", Move);
+            Assert.Equal(Cursors.NoMove2D, Form.Cursor);
+            Raise(Form, "OnMouseLeave", EventArgs.Empty);
+            Assert.Equal(Cursors.Default, Form.Cursor);
         }
     }
 }
